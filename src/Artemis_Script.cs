@@ -58,13 +58,11 @@ public class Artemis_Script : MonoBehaviour
 
     public void PlayerAnswers()
     {
-        // The answer is shown before the next question, keeping replies and questions in on-screen
-        // order.
+        // The answer is shown at once; Waiter shows the next question two seconds later.
         playerMessages[answers].SetActive(true);
         sendText = true;
         StartCoroutine(Waiter());
 
-        NextQuestion();
         answers += 1;
     }
 
@@ -75,6 +73,7 @@ public class Artemis_Script : MonoBehaviour
             sendText = false;
         }
         yield return new WaitForSeconds(2);
+        NextQuestion();
     }
 
     
