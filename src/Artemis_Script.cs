@@ -19,14 +19,14 @@ public class Artemis_Script : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        foreach(var i in artMessages)
+        foreach(var message in artMessages)
         {
-            i.SetActive(false);
+            message.SetActive(false);
         }
 
-        foreach(var i in playerMessages)
+        foreach(var message in playerMessages)
         {
-            i.SetActive(false);
+            message.SetActive(false);
         }
     }
 
